@@ -53,6 +53,8 @@ public class Host {
 		if (Application.levelAsked >= 0) Load(Application.levelAsked);
 	}
 
+	public static string Card() { return Game.CartaNum.GetComponent<TextMesh>().text; }
+
 	public static void Run(float seconds) {
 		for (float t = 0; t < seconds && !Application.quitCalled; t += Step) Frame();
 	}
@@ -68,7 +70,7 @@ public class Host {
 			Frame();
 			Input.mouseDown = false;
 			Run(20);
-			Console.WriteLine("Card: " + Game.CartaNum.GetComponent<TextMesh>().text);
+			Console.WriteLine("Card: " + Card());
 		} else {
 			Frame();
 		}

@@ -6,8 +6,6 @@ using Xunit;
 public class GameTests {
 	public GameTests() { Application.quitCalled = false; }
 
-	static string Card() { return Host.Game.CartaNum.GetComponent<TextMesh>().text; }
-
 	[Fact]
 	public void SplashFadesThenLoadsLevel1() {
 		Host.Load(0);
@@ -36,17 +34,17 @@ public class GameTests {
 	public void TapOnLanzadorStopsOnACardThatStays() {
 		Host.Load(2);
 		Host.Read("240 400");
-		string card = Card();
+		string card = Host.Card();
 		Assert.Same(Host.Game.Cartas[int.Parse(card)], Host.Game.CartaFondo.GetComponent<Renderer>().material.mainTexture);
 		Host.Run(5);
-		Assert.Equal(card, Card());
+		Assert.Equal(card, Host.Card());
 	}
 
 	[Fact]
 	public void TapThatMissesStartsNoSpin() {
 		Host.Load(2);
 		Host.Read("10 10");
-		Assert.Null(Card());
+		Assert.Null(Host.Card());
 	}
 
 	[Fact]
