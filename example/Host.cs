@@ -34,7 +34,7 @@ public class Host {
 			Game.CartaFondo = new GameObject("CartaFondo");
 			Game.CartaFondo.AddComponent<Renderer>();
 			Game.Cartas = new Texture2D[35];
-			for (int i = 0; i < 35; i++) Game.Cartas[i] = new Texture2D();
+			for (int i = 0; i < Game.Cartas.Length; i++) Game.Cartas[i] = new Texture2D();
 			new GameObject("AdvertisementManager").AddComponent<AdvertisementManager>();
 			Target("Lanzador", 140, 300, 340, 500);
 			Target("Pquit", 400, 720, 480, 800);
